@@ -31,9 +31,21 @@ namespace QuickPixelizer
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.toolStripMenuItemFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemOpen = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemRecentFiles = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemSaveAs = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparatorFile = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripMenuItemExit = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemView = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemFitToWindow = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemZoom50 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemZoom100 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemZoom200 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemTools = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemOption = new System.Windows.Forms.ToolStripMenuItem();
+            this.documentPane = new QuickPixelizer.DocumentPane();
+            this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
+            this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
             this.menuStrip.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -41,6 +53,7 @@ namespace QuickPixelizer
             // 
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItemFile,
+            this.toolStripMenuItemView,
             this.toolStripMenuItemTools});
             resources.ApplyResources(this.menuStrip, "menuStrip");
             this.menuStrip.Name = "menuStrip";
@@ -48,15 +61,81 @@ namespace QuickPixelizer
             // toolStripMenuItemFile
             // 
             this.toolStripMenuItemFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItemOpen,
+            this.toolStripMenuItemRecentFiles,
+            this.toolStripMenuItemSaveAs,
+            this.toolStripSeparatorFile,
             this.toolStripMenuItemExit});
             this.toolStripMenuItemFile.Name = "toolStripMenuItemFile";
             resources.ApplyResources(this.toolStripMenuItemFile, "toolStripMenuItemFile");
+            this.toolStripMenuItemFile.DropDownOpening += new System.EventHandler(this.toolStripMenuItemFile_DropDownOpening);
+            // 
+            // toolStripMenuItemOpen
+            // 
+            this.toolStripMenuItemOpen.Name = "toolStripMenuItemOpen";
+            resources.ApplyResources(this.toolStripMenuItemOpen, "toolStripMenuItemOpen");
+            this.toolStripMenuItemOpen.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.O;
+            this.toolStripMenuItemOpen.Click += new System.EventHandler(this.toolStripMenuItemOpen_Click);
+            // 
+            // toolStripMenuItemRecentFiles
+            // 
+            this.toolStripMenuItemRecentFiles.Name = "toolStripMenuItemRecentFiles";
+            resources.ApplyResources(this.toolStripMenuItemRecentFiles, "toolStripMenuItemRecentFiles");
+            // 
+            // toolStripMenuItemSaveAs
+            // 
+            this.toolStripMenuItemSaveAs.Name = "toolStripMenuItemSaveAs";
+            resources.ApplyResources(this.toolStripMenuItemSaveAs, "toolStripMenuItemSaveAs");
+            this.toolStripMenuItemSaveAs.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S;
+            this.toolStripMenuItemSaveAs.Click += new System.EventHandler(this.toolStripMenuItemSaveAs_Click);
+            // 
+            // toolStripSeparatorFile
+            // 
+            this.toolStripSeparatorFile.Name = "toolStripSeparatorFile";
             // 
             // toolStripMenuItemExit
             // 
             this.toolStripMenuItemExit.Name = "toolStripMenuItemExit";
             resources.ApplyResources(this.toolStripMenuItemExit, "toolStripMenuItemExit");
             this.toolStripMenuItemExit.Click += new System.EventHandler(this.toolStripMenuItemExit_Click);
+            // 
+            // toolStripMenuItemView
+            // 
+            this.toolStripMenuItemView.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItemFitToWindow,
+            this.toolStripMenuItemZoom50,
+            this.toolStripMenuItemZoom100,
+            this.toolStripMenuItemZoom200});
+            this.toolStripMenuItemView.Name = "toolStripMenuItemView";
+            resources.ApplyResources(this.toolStripMenuItemView, "toolStripMenuItemView");
+            // 
+            // toolStripMenuItemFitToWindow
+            // 
+            this.toolStripMenuItemFitToWindow.Checked = true;
+            this.toolStripMenuItemFitToWindow.Name = "toolStripMenuItemFitToWindow";
+            resources.ApplyResources(this.toolStripMenuItemFitToWindow, "toolStripMenuItemFitToWindow");
+            this.toolStripMenuItemFitToWindow.Click += new System.EventHandler(this.toolStripMenuItemZoom_Click);
+            // 
+            // toolStripMenuItemZoom50
+            // 
+            this.toolStripMenuItemZoom50.Name = "toolStripMenuItemZoom50";
+            resources.ApplyResources(this.toolStripMenuItemZoom50, "toolStripMenuItemZoom50");
+            this.toolStripMenuItemZoom50.Tag = "50";
+            this.toolStripMenuItemZoom50.Click += new System.EventHandler(this.toolStripMenuItemZoom_Click);
+            // 
+            // toolStripMenuItemZoom100
+            // 
+            this.toolStripMenuItemZoom100.Name = "toolStripMenuItemZoom100";
+            resources.ApplyResources(this.toolStripMenuItemZoom100, "toolStripMenuItemZoom100");
+            this.toolStripMenuItemZoom100.Tag = "100";
+            this.toolStripMenuItemZoom100.Click += new System.EventHandler(this.toolStripMenuItemZoom_Click);
+            // 
+            // toolStripMenuItemZoom200
+            // 
+            this.toolStripMenuItemZoom200.Name = "toolStripMenuItemZoom200";
+            resources.ApplyResources(this.toolStripMenuItemZoom200, "toolStripMenuItemZoom200");
+            this.toolStripMenuItemZoom200.Tag = "200";
+            this.toolStripMenuItemZoom200.Click += new System.EventHandler(this.toolStripMenuItemZoom_Click);
             // 
             // toolStripMenuItemTools
             // 
@@ -71,13 +150,29 @@ namespace QuickPixelizer
             resources.ApplyResources(this.toolStripMenuItemOption, "toolStripMenuItemOption");
             this.toolStripMenuItemOption.Click += new System.EventHandler(this.toolStripMenuItemOption_Click);
             // 
+            // documentPane
+            // 
+            this.documentPane.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.documentPane.Name = "documentPane";
+            // 
+            // openFileDialog
+            // 
+            resources.ApplyResources(this.openFileDialog, "openFileDialog");
+            // 
+            // saveFileDialog
+            // 
+            resources.ApplyResources(this.saveFileDialog, "saveFileDialog");
+            // 
             // FormMain
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.documentPane);
             this.Controls.Add(this.menuStrip);
             this.MainMenuStrip = this.menuStrip;
             this.Name = "FormMain";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormMain_FormClosing);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormMain_FormClosed);
             this.menuStrip.ResumeLayout(false);
             this.menuStrip.PerformLayout();
             this.ResumeLayout(false);
@@ -89,8 +184,20 @@ namespace QuickPixelizer
 
         private System.Windows.Forms.MenuStrip menuStrip;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemFile;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemOpen;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemRecentFiles;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemSaveAs;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparatorFile;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemExit;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemView;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemFitToWindow;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemZoom50;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemZoom100;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemZoom200;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemTools;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemOption;
+        private DocumentPane documentPane;
+        private System.Windows.Forms.OpenFileDialog openFileDialog;
+        private System.Windows.Forms.SaveFileDialog saveFileDialog;
     }
 }

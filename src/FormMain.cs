@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Specialized;
+using System.Drawing.Imaging;
+using System.IO;
 using System.Windows.Forms;
+using QuickPixelizer.Properties;
 
 namespace QuickPixelizer
 {
@@ -15,6 +19,9 @@ namespace QuickPixelizer
         /// <summary>ドキュメント</summary>
         private readonly Document m_document = new Document();
 
+        /// <summary>開いている(保存した)ファイルのパス</summary>
+        private string m_path;
+
         #endregion
 
         #endregion
@@ -28,9 +35,101 @@ namespace QuickPixelizer
         {
             InitializeComponent();
 
-            m_document.MaxUndoCount = Properties.Settings.Default.MaxUndoCount;
+            m_document.MaxUndoCount = Settings.Default.MaxUndoCount;
             m_document.DocumentChanged += document_DocumentChanged;
+            documentPane.Document = m_document;
+            UpdateControls();
         }
+
+        #endregion
+
+        #region メソッド
+
+        #region internalメソッド
+
+        /// <summary>
+        /// ファイルを開く
+        /// </summary>
+        /// <param name="path">ファイルのパス</param>
+        internal void OpenFile(string path)
+        {
+            if (ConfirmDiscard() == false)
+            {
+                return;
+            }
+            m_path = path;
+            try
+            {
+                m_document.Load(path);
+            }
+            catch (Exception)
+            {
+                MessageBoxUtil.ShowErrorDialog(string.Format(Resources.Message_OpenFailedFormat, path));
+                return;
+            }
+
+            // 最近使用したファイルの先頭に置く
+            StringCollection recentPaths = new StringCollection { path };
+            foreach (string recentPath in Settings.Default.RecentPaths)
+            {
+                if (recentPath != path)
+                {
+                    recentPaths.Add(recentPath);
+                }
+            }
+            while (recentPaths.Count > Settings.Default.RecentPathCountMax)
+            {
+                recentPaths.RemoveAt(recentPaths.Count - 1);
+            }
+            Settings.Default.RecentPaths = recentPaths;
+        }
+
+        /// <summary>
+        /// ファイルを保存する
+        /// </summary>
+        /// <param name="path">ファイルのパス</param>
+        /// <param name="filterIndex">保存ダイアログの形式 (1: PNG, 2: JPEG, 3: BMP, 4: GIF)</param>
+        internal void SaveFile(string path, int filterIndex)
+        {
+            m_path = path;
+            if (filterIndex == 2)
+            {
+                ImageCodecInfo encoder = Array.Find(ImageCodecInfo.GetImageEncoders(), codec => codec.FormatID == ImageFormat.Jpeg.Guid);
+                using (EncoderParameters encoderParams = new EncoderParameters(1))
+                {
+                    encoderParams.Param[0] = new EncoderParameter(Encoder.Quality, (long)Settings.Default.ExportJpegQuality);
+                    m_document.Save(path, encoder, encoderParams);
+                }
+            }
+            else
+            {
+                m_document.Save(path, new[] { ImageFormat.Png, ImageFormat.Png, ImageFormat.Jpeg, ImageFormat.Bmp, ImageFormat.Gif }[filterIndex]);
+            }
+        }
+
+        #endregion
+
+        #region privateメソッド
+
+        /// <summary>
+        /// 変更を破棄してよいか確認する
+        /// </summary>
+        /// <returns>破棄してよいかどうか</returns>
+        private bool ConfirmDiscard()
+        {
+            return m_document.Edited == false || MessageBoxUtil.ShowYesNoDialog(Resources.Message_DiscardChanges) == DialogResult.Yes;
+        }
+
+        /// <summary>
+        /// タイトルとメニューの状態を更新する
+        /// </summary>
+        private void UpdateControls()
+        {
+            Text = (m_document.Bitmap != null ? Path.GetFileName(m_path) + (m_document.Edited ? " *" : string.Empty) + " - " : string.Empty) + Application.ProductName;
+            toolStripMenuItemSaveAs.Enabled = m_document.CanSave;
+        }
+
+        #endregion
 
         #endregion
 
@@ -41,6 +140,59 @@ namespace QuickPixelizer
         /// </summary>
         private void document_DocumentChanged(object sender, EventArgs e)
         {
+            UpdateControls();
+        }
+
+        /// <summary>
+        /// フォーム、クロージングイベント
+        /// </summary>
+        private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            e.Cancel = (ConfirmDiscard() == false);
+        }
+
+        /// <summary>
+        /// フォーム、クローズイベント
+        /// </summary>
+        private void FormMain_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            m_document.Dispose();
+        }
+
+        /// <summary>
+        /// ファイルメニューを開く (最近使用したファイルを並べる)
+        /// </summary>
+        private void toolStripMenuItemFile_DropDownOpening(object sender, EventArgs e)
+        {
+            toolStripMenuItemRecentFiles.DropDownItems.Clear();
+            foreach (string path in Settings.Default.RecentPaths)
+            {
+                toolStripMenuItemRecentFiles.DropDownItems.Add(path, null, (itemSender, itemEventArgs) => OpenFile(path));
+            }
+            toolStripMenuItemRecentFiles.Enabled = (toolStripMenuItemRecentFiles.DropDownItems.Count != 0);
+        }
+
+        /// <summary>
+        /// 開くメニュー
+        /// </summary>
+        private void toolStripMenuItemOpen_Click(object sender, EventArgs e)
+        {
+            if (openFileDialog.ShowDialog(this) == DialogResult.OK)
+            {
+                OpenFile(openFileDialog.FileName);
+            }
+        }
+
+        /// <summary>
+        /// 名前を付けて保存メニュー
+        /// </summary>
+        private void toolStripMenuItemSaveAs_Click(object sender, EventArgs e)
+        {
+            saveFileDialog.FileName = Path.GetFileNameWithoutExtension(m_path);
+            if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
+            {
+                SaveFile(saveFileDialog.FileName, saveFileDialog.FilterIndex);
+            }
         }
 
         /// <summary>
@@ -49,6 +201,27 @@ namespace QuickPixelizer
         private void toolStripMenuItemExit_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        /// <summary>
+        /// ウィンドウに合わせる、拡大率メニュー
+        /// </summary>
+        private void toolStripMenuItemZoom_Click(object sender, EventArgs e)
+        {
+            ToolStripMenuItem zoomItem = (ToolStripMenuItem)sender;
+            if (zoomItem.Tag == null)
+            {
+                documentPane.ZoomMode = DocumentPaneZoomMode.FitToControl;
+            }
+            else
+            {
+                documentPane.ZoomRate = int.Parse((string)zoomItem.Tag) / 100.0;
+                documentPane.ZoomMode = DocumentPaneZoomMode.SpecifyZoomRate;
+            }
+            foreach (ToolStripMenuItem viewItem in toolStripMenuItemView.DropDownItems)
+            {
+                viewItem.Checked = (viewItem == zoomItem);
+            }
         }
 
         /// <summary>
@@ -61,7 +234,7 @@ namespace QuickPixelizer
                 formOption.ShowDialog(this);
             }
             // 変更された設定を反映する
-            m_document.MaxUndoCount = Properties.Settings.Default.MaxUndoCount;
+            m_document.MaxUndoCount = Settings.Default.MaxUndoCount;
         }
 
         #endregion

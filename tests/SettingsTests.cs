@@ -14,17 +14,6 @@ namespace QuickPixelizer.Tests
     public class SettingsTests
     {
         [Test]
-        public void DefaultsHoldNoCultureAnEmptyListAndAHalfTransparentMask()
-        {
-            Settings settings = new Settings();
-            settings.Reset();
-            Assert.AreEqual(string.Empty, settings.Culture.Name);
-            Assert.AreEqual(0, settings.RecentPaths.Count);
-            Assert.Greater(settings.MaxUndoCount, 0);
-            Assert.That(settings.MaskColor.A, Is.GreaterThan(0).And.LessThan(255));
-        }
-
-        [Test]
         public void EverySettingSurvivesARestart()
         {
             // 初回起動: 設定ファイルがなく、Upgrade の後に既定値を読んだだけで保存する

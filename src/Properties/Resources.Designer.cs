@@ -32,11 +32,27 @@ namespace QuickPixelizer.Properties
         }
 
         /// <summary>
+        /// The picture has been changed. ... に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string Message_DiscardChanges
+        {
+            get { return ResourceManager.GetString("Message_DiscardChanges"); }
+        }
+
+        /// <summary>
         /// The language "{0}" cannot be used. ... に類似しているローカライズされた文字列を検索します。
         /// </summary>
         internal static string Message_InvalidCultureFormat
         {
             get { return ResourceManager.GetString("Message_InvalidCultureFormat"); }
+        }
+
+        /// <summary>
+        /// "{0}" cannot be opened as a picture. に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string Message_OpenFailedFormat
+        {
+            get { return ResourceManager.GetString("Message_OpenFailedFormat"); }
         }
 
         /// <summary>
