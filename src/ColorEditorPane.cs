@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 namespace QuickPixelizer
@@ -58,16 +57,14 @@ namespace QuickPixelizer
         #region 継承メソッド
 
         /// <summary>
-        /// 描画する (透明度が分かるように市松模様の上に塗る)
+        /// 描画する
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            using (Brush checkerBrush = new HatchBrush(HatchStyle.LargeCheckerBoard, Color.Gray, Color.White))
-            using (Brush colorBrush = new SolidBrush(m_color))
+            using (Brush brush = new SolidBrush(m_color))
             {
-                e.Graphics.FillRectangle(checkerBrush, ClientRectangle);
-                e.Graphics.FillRectangle(colorBrush, ClientRectangle);
+                e.Graphics.FillRectangle(brush, ClientRectangle);
             }
             ControlPaint.DrawBorder3D(e.Graphics, ClientRectangle, Border3DStyle.Sunken);
         }

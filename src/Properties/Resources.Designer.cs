@@ -1,7 +1,7 @@
 namespace QuickPixelizer.Properties
 {
     /// <summary>
-    /// ローカライズされた文字列などを検索するための、厳密に型指定されたリソース クラスです。
+    /// リソース
     /// </summary>
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
     internal class Resources
@@ -9,7 +9,7 @@ namespace QuickPixelizer.Properties
         private static global::System.Resources.ResourceManager resourceMan;
 
         /// <summary>
-        /// このクラスで使用されているキャッシュされた ResourceManager インスタンスを返します。
+        /// リソースマネージャ
         /// </summary>
         internal static global::System.Resources.ResourceManager ResourceManager
         {
@@ -23,49 +23,37 @@ namespace QuickPixelizer.Properties
             }
         }
 
-        /// <summary>
-        /// Clear the list of recent files? に類似しているローカライズされた文字列を検索します。
-        /// </summary>
+        /// <summary>最近使用したファイルのクリアの確認</summary>
         internal static string Message_ClearRecentFiles
         {
             get { return ResourceManager.GetString("Message_ClearRecentFiles"); }
         }
 
-        /// <summary>
-        /// The picture has been changed. ... に類似しているローカライズされた文字列を検索します。
-        /// </summary>
+        /// <summary>変更の破棄の確認</summary>
         internal static string Message_DiscardChanges
         {
             get { return ResourceManager.GetString("Message_DiscardChanges"); }
         }
 
-        /// <summary>
-        /// The language "{0}" cannot be used. ... に類似しているローカライズされた文字列を検索します。
-        /// </summary>
+        /// <summary>使えないカルチャ ({0} はその名前)</summary>
         internal static string Message_InvalidCultureFormat
         {
             get { return ResourceManager.GetString("Message_InvalidCultureFormat"); }
         }
 
-        /// <summary>
-        /// "{0}" cannot be opened as a picture. に類似しているローカライズされた文字列を検索します。
-        /// </summary>
+        /// <summary>開けないファイル ({0} はそのパス)</summary>
         internal static string Message_OpenFailedFormat
         {
             get { return ResourceManager.GetString("Message_OpenFailedFormat"); }
         }
 
-        /// <summary>
-        /// Reset all settings to their defaults? に類似しているローカライズされた文字列を検索します。
-        /// </summary>
+        /// <summary>設定の初期化の確認</summary>
         internal static string Message_ResetSettings
         {
             get { return ResourceManager.GetString("Message_ResetSettings"); }
         }
 
-        /// <summary>
-        /// Version 1.0 に類似しているローカライズされた文字列を検索します。
-        /// </summary>
+        /// <summary>バージョン</summary>
         internal static string Title_Version
         {
             get { return ResourceManager.GetString("Title_Version"); }
