@@ -339,6 +339,13 @@ namespace QuickPixelizer
             // rebuild a bitmap of the right shape.
             UndoInfo undoInfo = CreateUndoInfo();
 
+            // libgdiplus leaves a 32bpp bitmap as it is on a flip without a turn, so that flip is
+            // done as a turn with the flip and a turn back.
+            if (type == RotateFlipType.RotateNoneFlipX || type == RotateFlipType.RotateNoneFlipY)
+            {
+                Bitmap.RotateFlip(RotateFlipType.Rotate90FlipX);
+                type = (type == RotateFlipType.RotateNoneFlipX ? RotateFlipType.Rotate90FlipNone : RotateFlipType.Rotate270FlipNone);
+            }
             Bitmap.RotateFlip(type);
 
             AddUndoInfo(undoInfo);

@@ -23,6 +23,9 @@ namespace QuickPixelizer
         /// <summary>拡大率</summary>
         private double m_zoomRate = 1.0;
 
+        /// <summary>マスク (処理単位ごと、描画中のみ)</summary>
+        private bool[,] m_mask;
+
         #endregion
 
         #endregion
@@ -93,6 +96,11 @@ namespace QuickPixelizer
         public DocumentPaneState State { get; private set; }
 
         /// <summary>
+        /// モザイクの処理単位のサイズ (画像のピクセル)
+        /// </summary>
+        public Size PixelizationSize { get; set; }
+
+        /// <summary>
         /// 実際の拡大率 (FitToControl ではアスペクト比を保ってコントロールに合わせる)
         /// </summary>
         private double ActualZoomRate
@@ -140,6 +148,24 @@ namespace QuickPixelizer
             Invalidate();
         }
 
+        /// <summary>
+        /// ポインタの下の処理単位をマスクする
+        /// </summary>
+        /// <param name="location">ポインタの位置</param>
+        private void DrawMask(Point location)
+        {
+            Rectangle imageRectangle = ImageRectangle;
+            double zoomRate = ActualZoomRate;
+            double x = Math.Floor((location.X - imageRectangle.X) / zoomRate);
+            double y = Math.Floor((location.Y - imageRectangle.Y) / zoomRate);
+            if (x < 0 || y < 0 || x >= m_document.Bitmap.Width || y >= m_document.Bitmap.Height)
+            {
+                return;
+            }
+            m_mask[(int)x / PixelizationSize.Width, (int)y / PixelizationSize.Height] = true;
+            Invalidate();
+        }
+
         #endregion
 
         #endregion
@@ -170,7 +196,80 @@ namespace QuickPixelizer
             }
             e.Graphics.InterpolationMode = ActualZoomRate < 1 ? InterpolationMode.HighQualityBilinear : InterpolationMode.NearestNeighbor;
             e.Graphics.PixelOffsetMode = PixelOffsetMode.Half;
-            e.Graphics.DrawImage(m_document.Bitmap, ImageRectangle);
+            Rectangle imageRectangle = ImageRectangle;
+            e.Graphics.DrawImage(m_document.Bitmap, imageRectangle);
+            if (m_mask == null)
+            {
+                return;
+            }
+            // マスクした処理単位を、画像からはみ出す部分を除いてマスクの色で塗る
+            double zoomRate = ActualZoomRate;
+            using (Brush brush = new SolidBrush(Properties.Settings.Default.MaskColor))
+            {
+                for (int x = 0; x < m_mask.GetLength(0); x++)
+                {
+                    for (int y = 0; y < m_mask.GetLength(1); y++)
+                    {
+                        if (m_mask[x, y])
+                        {
+                            Rectangle block = Rectangle.Intersect(new Rectangle(new Point(x * PixelizationSize.Width, y * PixelizationSize.Height), PixelizationSize), new Rectangle(Point.Empty, m_document.Bitmap.Size));
+                            e.Graphics.FillRectangle(brush, (float)(imageRectangle.X + block.X * zoomRate), (float)(imageRectangle.Y + block.Y * zoomRate), (float)(block.Width * zoomRate), (float)(block.Height * zoomRate));
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 左ボタンでマスクの描画を始める
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (e.Button != MouseButtons.Left || m_document == null || m_document.Bitmap == null)
+            {
+                return;
+            }
+            // 右端、下端は画像からはみ出す処理単位になる
+            m_mask = new bool[(m_document.Bitmap.Width + PixelizationSize.Width - 1) / PixelizationSize.Width, (m_document.Bitmap.Height + PixelizationSize.Height - 1) / PixelizationSize.Height];
+            State = DocumentPaneState.DrawMask;
+            DrawMask(e.Location);
+        }
+
+        /// <summary>
+        /// 描画中はポインタの下をマスクする
+        /// </summary>
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            if (State == DocumentPaneState.DrawMask)
+            {
+                DrawMask(e.Location);
+            }
+        }
+
+        /// <summary>
+        /// ボタンを離したらマスクした処理単位をモザイクにする
+        /// </summary>
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (State != DocumentPaneState.DrawMask)
+            {
+                return;
+            }
+            State = DocumentPaneState.Normal;
+            bool[,] mask = m_mask;
+            m_mask = null;
+            foreach (bool masked in mask)
+            {
+                if (masked)
+                {
+                    m_document.Pixelize(mask, PixelizationSize);
+                    return;
+                }
+            }
+            Invalidate();
         }
 
         /// <summary>

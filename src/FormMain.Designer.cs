@@ -36,6 +36,14 @@ namespace QuickPixelizer
             this.toolStripMenuItemSaveAs = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparatorFile = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripMenuItemExit = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemEdit = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemUndo = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparatorEdit = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripMenuItemResize = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemRotateRight = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemRotateLeft = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemFlipHorizontal = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemFlipVertical = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemView = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemFitToWindow = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemZoom50 = new System.Windows.Forms.ToolStripMenuItem();
@@ -43,6 +51,7 @@ namespace QuickPixelizer
             this.toolStripMenuItemZoom200 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemTools = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemOption = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripComboBoxPixelizationSize = new System.Windows.Forms.ToolStripComboBox();
             this.documentPane = new QuickPixelizer.DocumentPane();
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
             this.saveFileDialog = new System.Windows.Forms.SaveFileDialog();
@@ -53,8 +62,10 @@ namespace QuickPixelizer
             // 
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItemFile,
+            this.toolStripMenuItemEdit,
             this.toolStripMenuItemView,
-            this.toolStripMenuItemTools});
+            this.toolStripMenuItemTools,
+            this.toolStripComboBoxPixelizationSize});
             resources.ApplyResources(this.menuStrip, "menuStrip");
             this.menuStrip.Name = "menuStrip";
             // 
@@ -98,6 +109,64 @@ namespace QuickPixelizer
             this.toolStripMenuItemExit.Name = "toolStripMenuItemExit";
             resources.ApplyResources(this.toolStripMenuItemExit, "toolStripMenuItemExit");
             this.toolStripMenuItemExit.Click += new System.EventHandler(this.toolStripMenuItemExit_Click);
+            // 
+            // toolStripMenuItemEdit
+            // 
+            this.toolStripMenuItemEdit.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItemUndo,
+            this.toolStripSeparatorEdit,
+            this.toolStripMenuItemResize,
+            this.toolStripMenuItemRotateRight,
+            this.toolStripMenuItemRotateLeft,
+            this.toolStripMenuItemFlipHorizontal,
+            this.toolStripMenuItemFlipVertical});
+            this.toolStripMenuItemEdit.Name = "toolStripMenuItemEdit";
+            resources.ApplyResources(this.toolStripMenuItemEdit, "toolStripMenuItemEdit");
+            // 
+            // toolStripMenuItemUndo
+            // 
+            this.toolStripMenuItemUndo.Name = "toolStripMenuItemUndo";
+            resources.ApplyResources(this.toolStripMenuItemUndo, "toolStripMenuItemUndo");
+            this.toolStripMenuItemUndo.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Z;
+            this.toolStripMenuItemUndo.Click += new System.EventHandler(this.toolStripMenuItemUndo_Click);
+            // 
+            // toolStripSeparatorEdit
+            // 
+            this.toolStripSeparatorEdit.Name = "toolStripSeparatorEdit";
+            // 
+            // toolStripMenuItemResize
+            // 
+            this.toolStripMenuItemResize.Name = "toolStripMenuItemResize";
+            resources.ApplyResources(this.toolStripMenuItemResize, "toolStripMenuItemResize");
+            this.toolStripMenuItemResize.Click += new System.EventHandler(this.toolStripMenuItemResize_Click);
+            // 
+            // toolStripMenuItemRotateRight
+            // 
+            this.toolStripMenuItemRotateRight.Name = "toolStripMenuItemRotateRight";
+            resources.ApplyResources(this.toolStripMenuItemRotateRight, "toolStripMenuItemRotateRight");
+            this.toolStripMenuItemRotateRight.Tag = System.Drawing.RotateFlipType.Rotate90FlipNone;
+            this.toolStripMenuItemRotateRight.Click += new System.EventHandler(this.toolStripMenuItemRotateFlip_Click);
+            // 
+            // toolStripMenuItemRotateLeft
+            // 
+            this.toolStripMenuItemRotateLeft.Name = "toolStripMenuItemRotateLeft";
+            resources.ApplyResources(this.toolStripMenuItemRotateLeft, "toolStripMenuItemRotateLeft");
+            this.toolStripMenuItemRotateLeft.Tag = System.Drawing.RotateFlipType.Rotate270FlipNone;
+            this.toolStripMenuItemRotateLeft.Click += new System.EventHandler(this.toolStripMenuItemRotateFlip_Click);
+            // 
+            // toolStripMenuItemFlipHorizontal
+            // 
+            this.toolStripMenuItemFlipHorizontal.Name = "toolStripMenuItemFlipHorizontal";
+            resources.ApplyResources(this.toolStripMenuItemFlipHorizontal, "toolStripMenuItemFlipHorizontal");
+            this.toolStripMenuItemFlipHorizontal.Tag = System.Drawing.RotateFlipType.RotateNoneFlipX;
+            this.toolStripMenuItemFlipHorizontal.Click += new System.EventHandler(this.toolStripMenuItemRotateFlip_Click);
+            // 
+            // toolStripMenuItemFlipVertical
+            // 
+            this.toolStripMenuItemFlipVertical.Name = "toolStripMenuItemFlipVertical";
+            resources.ApplyResources(this.toolStripMenuItemFlipVertical, "toolStripMenuItemFlipVertical");
+            this.toolStripMenuItemFlipVertical.Tag = System.Drawing.RotateFlipType.RotateNoneFlipY;
+            this.toolStripMenuItemFlipVertical.Click += new System.EventHandler(this.toolStripMenuItemRotateFlip_Click);
             // 
             // toolStripMenuItemView
             // 
@@ -150,6 +219,18 @@ namespace QuickPixelizer
             resources.ApplyResources(this.toolStripMenuItemOption, "toolStripMenuItemOption");
             this.toolStripMenuItemOption.Click += new System.EventHandler(this.toolStripMenuItemOption_Click);
             // 
+            // toolStripComboBoxPixelizationSize
+            // 
+            this.toolStripComboBoxPixelizationSize.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.toolStripComboBoxPixelizationSize.Items.AddRange(new object[] {
+            "4",
+            "8",
+            "16",
+            "32"});
+            this.toolStripComboBoxPixelizationSize.Name = "toolStripComboBoxPixelizationSize";
+            resources.ApplyResources(this.toolStripComboBoxPixelizationSize, "toolStripComboBoxPixelizationSize");
+            this.toolStripComboBoxPixelizationSize.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBoxPixelizationSize_SelectedIndexChanged);
+            // 
             // documentPane
             // 
             this.documentPane.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -189,6 +270,14 @@ namespace QuickPixelizer
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemSaveAs;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparatorFile;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemExit;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemEdit;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemUndo;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparatorEdit;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemResize;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemRotateRight;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemRotateLeft;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemFlipHorizontal;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemFlipVertical;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemView;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemFitToWindow;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemZoom50;
@@ -196,6 +285,7 @@ namespace QuickPixelizer
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemZoom200;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemTools;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemOption;
+        private System.Windows.Forms.ToolStripComboBox toolStripComboBoxPixelizationSize;
         private DocumentPane documentPane;
         private System.Windows.Forms.OpenFileDialog openFileDialog;
         private System.Windows.Forms.SaveFileDialog saveFileDialog;

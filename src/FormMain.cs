@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Specialized;
+using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
@@ -38,6 +39,7 @@ namespace QuickPixelizer
             m_document.MaxUndoCount = Settings.Default.MaxUndoCount;
             m_document.DocumentChanged += document_DocumentChanged;
             documentPane.Document = m_document;
+            toolStripComboBoxPixelizationSize.SelectedIndex = 2;
             UpdateControls();
         }
 
@@ -127,6 +129,11 @@ namespace QuickPixelizer
         {
             Text = (m_document.Bitmap != null ? Path.GetFileName(m_path) + (m_document.Edited ? " *" : string.Empty) + " - " : string.Empty) + Application.ProductName;
             toolStripMenuItemSaveAs.Enabled = m_document.CanSave;
+            foreach (ToolStripItem editItem in toolStripMenuItemEdit.DropDownItems)
+            {
+                editItem.Enabled = m_document.CanSave;
+            }
+            toolStripMenuItemUndo.Enabled = m_document.CanUndo;
         }
 
         #endregion
@@ -204,6 +211,38 @@ namespace QuickPixelizer
         }
 
         /// <summary>
+        /// 元に戻すメニュー
+        /// </summary>
+        private void toolStripMenuItemUndo_Click(object sender, EventArgs e)
+        {
+            m_document.Undo();
+        }
+
+        /// <summary>
+        /// サイズ変更メニュー
+        /// </summary>
+        private void toolStripMenuItemResize_Click(object sender, EventArgs e)
+        {
+            using (FormResize formResize = new FormResize())
+            {
+                formResize.ImageWidth = m_document.Bitmap.Width;
+                formResize.ImageHeight = m_document.Bitmap.Height;
+                if (formResize.ShowDialog(this) == DialogResult.OK)
+                {
+                    m_document.Resize(formResize.ImageWidth, formResize.ImageHeight, formResize.KeepAspectRate);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 回転、反転メニュー
+        /// </summary>
+        private void toolStripMenuItemRotateFlip_Click(object sender, EventArgs e)
+        {
+            m_document.RotateFlip((RotateFlipType)((ToolStripItem)sender).Tag);
+        }
+
+        /// <summary>
         /// ウィンドウに合わせる、拡大率メニュー
         /// </summary>
         private void toolStripMenuItemZoom_Click(object sender, EventArgs e)
@@ -222,6 +261,15 @@ namespace QuickPixelizer
             {
                 viewItem.Checked = (viewItem == zoomItem);
             }
+        }
+
+        /// <summary>
+        /// モザイクの処理単位の選択
+        /// </summary>
+        private void toolStripComboBoxPixelizationSize_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int size = int.Parse((string)toolStripComboBoxPixelizationSize.SelectedItem);
+            documentPane.PixelizationSize = new Size(size, size);
         }
 
         /// <summary>
