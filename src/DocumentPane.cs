@@ -194,7 +194,8 @@ namespace QuickPixelizer
             {
                 return;
             }
-            e.Graphics.InterpolationMode = ActualZoomRate < 1 ? InterpolationMode.HighQualityBilinear : InterpolationMode.NearestNeighbor;
+            double zoomRate = ActualZoomRate;
+            e.Graphics.InterpolationMode = zoomRate < 1 ? InterpolationMode.HighQualityBilinear : InterpolationMode.NearestNeighbor;
             e.Graphics.PixelOffsetMode = PixelOffsetMode.Half;
             Rectangle imageRectangle = ImageRectangle;
             e.Graphics.DrawImage(m_document.Bitmap, imageRectangle);
@@ -203,7 +204,6 @@ namespace QuickPixelizer
                 return;
             }
             // マスクした処理単位を、画像からはみ出す部分を除いてマスクの色で塗る
-            double zoomRate = ActualZoomRate;
             using (Brush brush = new SolidBrush(Properties.Settings.Default.MaskColor))
             {
                 for (int x = 0; x < m_mask.GetLength(0); x++)
