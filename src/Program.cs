@@ -28,7 +28,7 @@ namespace QuickPixelizer
                 Properties.Settings.Default.Upgraded = true;
             }
             // 言語を変更する
-            if (Properties.Settings.Default.Culture.Name != string.Empty)
+            if (Properties.Settings.Default.Culture != null && Properties.Settings.Default.Culture.Name != string.Empty)
             {
                 try
                 {

@@ -71,6 +71,11 @@ namespace QuickPixelizer.Tests
                 Assert.AreEqual(Settings.Default.MaxUndoCount, restarted.MaxUndoCount);
                 Assert.AreEqual(culture, Thread.CurrentThread.CurrentUICulture);
 
+                // オプションで空の項目を選ぶとカルチャは null になる
+                Settings.Default.Culture = null;
+                Start();
+                Assert.AreEqual(culture, Thread.CurrentThread.CurrentUICulture);
+
                 Settings.Default.Culture = new CultureInfo("fr-FR");
                 Settings.Default.RecentPaths.Add("/tmp/a.png");
                 Settings.Default.RecentPathCountMax = 3;
