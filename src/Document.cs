@@ -100,16 +100,16 @@ namespace QuickPixelizer
                 {
                     Bitmap = new Bitmap(image);
                     // 携帯で撮影された縦の位置が正しくない画像があったので、回転情報を参照して回転を修正する
-                    foreach (PropertyItem propeprtyItem in image.PropertyItems)
+                    foreach (PropertyItem propertyItem in image.PropertyItems)
                     {
-                        switch (propeprtyItem.Id)
+                        switch (propertyItem.Id)
                         {
                             // The EXIF orientation tag holds values 1 to 8. Value 1, and anything
                             // unknown, maps to no rotation. The other cases turn the stored pixels
                             // upright, for example 6 becomes a 90 degree turn.
                             case 0x0112: // 回転情報を表すのに使われるプロパティアイテムのID
                                 RotateFlipType rotateFlipType;
-                                switch (propeprtyItem.Value[0])
+                                switch (propertyItem.Value[0])
                                 {
                                     case 0x02:
                                         rotateFlipType = RotateFlipType.RotateNoneFlipX;
