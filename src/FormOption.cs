@@ -43,8 +43,8 @@ namespace QuickPixelizer
             /// <returns>比較結果</returns>
             public override bool Equals(object obj)
             {
-                CultureInfoWrapper cultureInfo = obj as CultureInfoWrapper;
-                if (cultureInfo == null)
+                CultureInfoWrapper cultureInfoWrapper = obj as CultureInfoWrapper;
+                if (cultureInfoWrapper == null)
                 {
                     return false;
                 }
@@ -53,12 +53,12 @@ namespace QuickPixelizer
                 // compare equal, so a null setting still selects that entry.
                 if (CultureInfo == null)
                 {
-                    return cultureInfo.CultureInfo == null;
+                    return cultureInfoWrapper.CultureInfo == null;
                 }
 
                 // Equality compares the wrapped cultures, not the wrapper instances. Selecting by
                 // value works only because of this.
-                return CultureInfo.Equals(cultureInfo.CultureInfo);
+                return CultureInfo.Equals(cultureInfoWrapper.CultureInfo);
             }
 
             /// <summary>
@@ -136,10 +136,10 @@ namespace QuickPixelizer
             if (DialogResult == DialogResult.OK)
             {
                 // コンボボックスの値を設定に反映する
-                CultureInfoWrapper cultureInfo = comboBoxCulture.SelectedItem as CultureInfoWrapper;
+                CultureInfoWrapper cultureInfoWrapper = comboBoxCulture.SelectedItem as CultureInfoWrapper;
                 // The other settings are bound directly to their controls and change as soon as
                 // they are edited. Culture is written only when the dialog is closed with OK.
-                Properties.Settings.Default.Culture = (cultureInfo != null ? cultureInfo.CultureInfo : null);
+                Properties.Settings.Default.Culture = (cultureInfoWrapper != null ? cultureInfoWrapper.CultureInfo : null);
             }
         }
 
