@@ -52,7 +52,6 @@ namespace QuickPixelizer
             // 
             resources.ApplyResources(this.buttonOK, "buttonOK");
             this.buttonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.buttonOK.ImageKey = global::QuickPixelizer.Properties.Resources.Title_Version;
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.UseVisualStyleBackColor = true;
             // 
@@ -60,14 +59,12 @@ namespace QuickPixelizer
             // 
             resources.ApplyResources(this.buttonCancel, "buttonCancel");
             this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.buttonCancel.ImageKey = global::QuickPixelizer.Properties.Resources.Title_Version;
             this.buttonCancel.Name = "buttonCancel";
             this.buttonCancel.UseVisualStyleBackColor = true;
             // 
             // buttonClearRecentFiles
             // 
             resources.ApplyResources(this.buttonClearRecentFiles, "buttonClearRecentFiles");
-            this.buttonClearRecentFiles.ImageKey = global::QuickPixelizer.Properties.Resources.Title_Version;
             this.buttonClearRecentFiles.Name = "buttonClearRecentFiles";
             this.buttonClearRecentFiles.UseVisualStyleBackColor = true;
             this.buttonClearRecentFiles.Click += new System.EventHandler(this.buttonClearRecentFiles_Click);
@@ -75,7 +72,6 @@ namespace QuickPixelizer
             // buttonResetSettings
             // 
             resources.ApplyResources(this.buttonResetSettings, "buttonResetSettings");
-            this.buttonResetSettings.ImageKey = global::QuickPixelizer.Properties.Resources.Title_Version;
             this.buttonResetSettings.Name = "buttonResetSettings";
             this.buttonResetSettings.UseVisualStyleBackColor = true;
             this.buttonResetSettings.Click += new System.EventHandler(this.buttonResetSettings_Click);
@@ -83,13 +79,11 @@ namespace QuickPixelizer
             // labelRecentFileCount
             // 
             resources.ApplyResources(this.labelRecentFileCount, "labelRecentFileCount");
-            this.labelRecentFileCount.ImageKey = global::QuickPixelizer.Properties.Resources.Title_Version;
             this.labelRecentFileCount.Name = "labelRecentFileCount";
             // 
             // labelCulture
             // 
             resources.ApplyResources(this.labelCulture, "labelCulture");
-            this.labelCulture.ImageKey = global::QuickPixelizer.Properties.Resources.Title_Version;
             this.labelCulture.Name = "labelCulture";
             // 
             // comboBoxCulture
@@ -141,7 +135,6 @@ namespace QuickPixelizer
             // labelMaskColor
             // 
             resources.ApplyResources(this.labelMaskColor, "labelMaskColor");
-            this.labelMaskColor.ImageKey = global::QuickPixelizer.Properties.Resources.Title_Version;
             this.labelMaskColor.Name = "labelMaskColor";
             // 
             // FormOption

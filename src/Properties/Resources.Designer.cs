@@ -52,11 +52,5 @@ namespace QuickPixelizer.Properties
         {
             get { return ResourceManager.GetString("Message_ResetSettings"); }
         }
-
-        /// <summary>バージョン</summary>
-        internal static string Title_Version
-        {
-            get { return ResourceManager.GetString("Title_Version"); }
-        }
     }
 }
