@@ -202,7 +202,7 @@ namespace QuickPixelizer
                 // The snapshot is taken before any block is changed. It is only added to the
                 // history after the write-back succeeds, so a failure leaves the undo list
                 // untouched.
-                UndoInfo undoInfo = CreateUndoInfo((byte[])bitmapArray.Clone(), Bitmap.Width, Bitmap.Height);
+                UndoInfo undoInfo = CreateUndoInfo(bitmapArray, Bitmap.Width, Bitmap.Height);
 
                 // 全ピクセルに対して
                 for (int bitmapWidthCount = 0; bitmapWidthCount < mask.GetLength(0); bitmapWidthCount++)
